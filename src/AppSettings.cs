@@ -1,0 +1,203 @@
+using System.Diagnostics;
+
+namespace Obsalin
+{
+	public class AppSettings
+    {
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string phoneFormat;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string filterPhoneInitial;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string username;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string password;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool isSaveOnlyHasPhone;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int intervalListMin;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int intervalListMax;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int intervalNextPageMin;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int intervalNextPageMax;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int intervalDetailMin;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int intervalDetailMax;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string filterUrls;
+
+		public string PhoneFormat
+		{
+			get
+			{
+				return this.phoneFormat;
+			}
+			set
+			{
+				this.phoneFormat = value;
+			}
+		}
+
+		public string FilterPhoneInitial
+		{
+			get
+			{
+				return this.filterPhoneInitial;
+			}
+			set
+			{
+				this.filterPhoneInitial = value;
+			}
+		}
+
+		public string Username
+		{
+			get
+			{
+				return this.username;
+			}
+			set
+			{
+				this.username = value;
+			}
+		}
+
+		public string Password
+		{
+			get
+			{
+				return this.password;
+			}
+			set
+			{
+				this.password = value;
+			}
+		}
+
+		public bool IsSaveOnlyHasPhone
+		{
+			get
+			{
+				return this.isSaveOnlyHasPhone;
+			}
+			set
+			{
+				this.isSaveOnlyHasPhone = value;
+			}
+		}
+
+		public int IntervalListMin
+		{
+			get
+			{
+				return this.intervalListMin;
+			}
+			set
+			{
+				this.intervalListMin = value;
+			}
+		}
+
+		public int IntervalListMax
+		{
+			get
+			{
+				return this.intervalListMax;
+			}
+			set
+			{
+				this.intervalListMax = value;
+			}
+		}
+
+		public int IntervalNextPageMin
+		{
+			get
+			{
+				return this.intervalNextPageMin;
+			}
+			set
+			{
+				this.intervalNextPageMin = value;
+			}
+		}
+
+		public int IntervalNextPageMax
+		{
+			get
+			{
+				return this.intervalNextPageMax;
+			}
+			set
+			{
+				this.intervalNextPageMax = value;
+			}
+		}
+
+		public int IntervalDetailMin
+		{
+			get
+			{
+				return this.intervalDetailMin;
+			}
+			set
+			{
+				this.intervalDetailMin = value;
+			}
+		}
+
+		public int IntervalDetailMax
+		{
+			get
+			{
+				return this.intervalDetailMax;
+			}
+			set
+			{
+				this.intervalDetailMax = value;
+			}
+		}
+
+		public string FilterUrls
+		{
+			get
+			{
+				return this.filterUrls;
+			}
+			set
+			{
+				this.filterUrls = value;
+			}
+		}
+
+		public AppSettings()
+		{
+			this.Username = "";
+			this.Password = "";
+			this.PhoneFormat = "";
+			this.FilterPhoneInitial = "";
+			this.IsSaveOnlyHasPhone = false;
+			this.IntervalListMin = 1;
+			this.IntervalListMax = 5;
+			this.IntervalNextPageMin = 1;
+			this.IntervalNextPageMax = 5;
+			this.IntervalDetailMin = 1;
+			this.IntervalDetailMax = 5;
+			this.FilterUrls = "";
+		}
+	}
+}
