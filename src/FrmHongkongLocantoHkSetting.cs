@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
 using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.DevToolsProtocolExtension;
 using Sunny.UI;
 using Newtonsoft.Json;
 
