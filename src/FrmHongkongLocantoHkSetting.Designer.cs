@@ -69,6 +69,15 @@ namespace Obsalin
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
             BtnReset.Click += BtnReset_Click;
+            Username.TextChanged += Username_TextChanged;
+            Password.TextChanged += Password_TextChanged;
+            IntervalListMin.TextChanged += Interval_TextChanged;
+            IntervalListMax.TextChanged += Interval_TextChanged;
+            IntervalNextPageMin.TextChanged += Interval_TextChanged;
+            IntervalNextPageMax.TextChanged += Interval_TextChanged;
+            IntervalDetailMin.TextChanged += Interval_TextChanged;
+            IntervalDetailMax.TextChanged += Interval_TextChanged;
+            FilterUrls.TextChanged += FilterUrls_TextChanged;
 
             ResumeLayout(false);
         }

@@ -100,6 +100,38 @@ namespace Obsalin
             Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
         }
 
+        private void Username_TextChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.Username = Username.Text;
+        }
+
+        private void Password_TextChanged(object sender, EventArgs e)
+        {
+
+            if (SdhInit)
+                Session.Cfg.Password = string.IsNullOrEmpty(Password.Text) ? "" : Password.Text.EncryptRSA(Module1.SERT("䂤佅乥䤨", 1857078016));
+
+        }
+
+        private void Interval_TextChanged(object sender, EventArgs e)
+        {
+
+            int value;
+
+            if (int.TryParse(IntervalListMin.Text, out value)) Session.Cfg.IntervalListMin = value;
+            if (int.TryParse(IntervalListMax.Text, out value)) Session.Cfg.IntervalListMax = value;
+            if (int.TryParse(IntervalNextPageMin.Text, out value)) Session.Cfg.IntervalNextPageMin = value;
+            if (int.TryParse(IntervalNextPageMax.Text, out value)) Session.Cfg.IntervalNextPageMax = value;
+            if (int.TryParse(IntervalDetailMin.Text, out value)) Session.Cfg.IntervalDetailMin = value;
+            if (int.TryParse(IntervalDetailMax.Text, out value)) Session.Cfg.IntervalDetailMax = value;
+
+        }
+
+        private void FilterUrls_TextChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.FilterUrls = FilterUrls.Text;
+        }
+
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
         {
 
@@ -150,7 +182,7 @@ namespace Obsalin
             IsSaveOnlyHasPhone.Text = d.IsSaveOnlyHasPhone;
 
             LblInterval.Text = d.Interval;
-            LblIntervalList.Text = d.GetDetail;
+            LblIntervalList.Text = d.GetList;
             LblIntervalNextPage.Text = d.NextPage;
             LblIntervalDetail.Text = d.GetDetail;
 

@@ -35,6 +35,15 @@ namespace Obsalin
                 return Encoding.UTF8.GetString(rsa.Decrypt(Convert.FromBase64String(text), false));
         }
 
+        /// <summary>
+        /// Encrypts text with the key kept in the key container named key, as base64 RSA ciphertext.
+        /// </summary>
+        public static string EncryptRSA(this string text, string key)
+        {
+            using (RSACryptoServiceProvider rsa = KeyContainer(key))
+                return Convert.ToBase64String(rsa.Encrypt(Encoding.UTF8.GetBytes(text), false));
+        }
+
         private static RSACryptoServiceProvider KeyContainer(string key)
         {
             return new RSACryptoServiceProvider(new CspParameters { KeyContainerName = key });
