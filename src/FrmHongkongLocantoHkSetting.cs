@@ -15,6 +15,7 @@ namespace Obsalin
 
         AppSession Session;
         bool SdhInit = false;
+        static readonly string PasswordKey = Module1.SERT("䂤佅乥䤨", 1857078016);
 
         private System.ComponentModel.IContainer components = null;
         private Sunny.UI.UITabControl Tab1;
@@ -109,7 +110,7 @@ namespace Obsalin
         {
 
             if (SdhInit)
-                Session.Cfg.Password = string.IsNullOrEmpty(Password.Text) ? "" : Password.Text.EncryptRSA(Module1.SERT("䂤佅乥䤨", 1857078016));
+                Session.Cfg.Password = string.IsNullOrEmpty(Password.Text) ? "" : Password.Text.EncryptRSA(PasswordKey);
 
         }
 
@@ -148,7 +149,7 @@ namespace Obsalin
             PhoneFormat.SelectedIndex = PhoneFormat.FindStringExact(cfg.PhoneFormat);
 
             if (string.IsNullOrEmpty(cfg.Password) == false)
-                Password.Text = cfg.Password.DecryptRSA(Module1.SERT("䂤佅乥䤨", 1857078016));
+                Password.Text = cfg.Password.DecryptRSA(PasswordKey);
 
             IsSaveOnlyHasPhone.Checked = cfg.IsSaveOnlyHasPhone;
 
