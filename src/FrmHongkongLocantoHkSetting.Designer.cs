@@ -64,7 +64,7 @@ namespace Obsalin
             StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(Tab1);
 
-            Load += FrmInstagramSetting_Load;
+            Load += FrmHongkongLocantoHkSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

@@ -76,7 +76,7 @@ namespace Obsalin
 
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmHongkongLocantoHkSetting_Load(object sender, EventArgs e)
         {
 
             SetCfg(Session.Cfg);
