@@ -36,17 +36,17 @@ namespace Obsalin
             LblInterval = Place<UILabel>(TabOptions, nameof(LblInterval), 10, 250, 400);
             LblIntervalList = Place<UILabel>(TabOptions, nameof(LblIntervalList), 20, 277, 140);
             IntervalListMin = Place<UITextBox>(TabOptions, nameof(IntervalListMin), 170, 275, 50);
-            uiLabel11 = Place<UILabel>(TabOptions, nameof(uiLabel11), 225, 277, 15, "-");
+            LblDash1 = Place<UILabel>(TabOptions, nameof(LblDash1), 225, 277, 15, "-");
             IntervalListMax = Place<UITextBox>(TabOptions, nameof(IntervalListMax), 245, 275, 50);
             LblSecond1 = Place<UILabel>(TabOptions, nameof(LblSecond1), 305, 277, 100);
             LblIntervalNextPage = Place<UILabel>(TabOptions, nameof(LblIntervalNextPage), 20, 307, 140);
             IntervalNextPageMin = Place<UITextBox>(TabOptions, nameof(IntervalNextPageMin), 170, 305, 50);
-            uiLabel7 = Place<UILabel>(TabOptions, nameof(uiLabel7), 225, 307, 15, "-");
+            LblDash2 = Place<UILabel>(TabOptions, nameof(LblDash2), 225, 307, 15, "-");
             IntervalNextPageMax = Place<UITextBox>(TabOptions, nameof(IntervalNextPageMax), 245, 305, 50);
             LblSecond2 = Place<UILabel>(TabOptions, nameof(LblSecond2), 305, 307, 100);
             LblIntervalDetail = Place<UILabel>(TabOptions, nameof(LblIntervalDetail), 20, 337, 140);
             IntervalDetailMin = Place<UITextBox>(TabOptions, nameof(IntervalDetailMin), 170, 335, 50);
-            uiLabel1 = Place<UILabel>(TabOptions, nameof(uiLabel1), 225, 337, 15, "-");
+            LblDash3 = Place<UILabel>(TabOptions, nameof(LblDash3), 225, 337, 15, "-");
             IntervalDetailMax = Place<UITextBox>(TabOptions, nameof(IntervalDetailMax), 245, 335, 50);
             LblSecond3 = Place<UILabel>(TabOptions, nameof(LblSecond3), 305, 337, 100);
 
