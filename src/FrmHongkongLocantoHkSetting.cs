@@ -90,9 +90,7 @@ namespace Obsalin
         private void BtnReset_Click(object sender, EventArgs e)
         {
 
-            AppSettings cfg = new AppSettings();
-
-            SetCfg(cfg);
+            SetCfg(new AppSettings());
 
         }
 
@@ -212,10 +210,9 @@ namespace Obsalin
                     && string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                 {
 
-                    string s = PhoneFormat.Text;
                     string begin = Module1.SERT("䂤", 943341708);
                     string end = Module1.SERT("뤆", 2073278767);
-                    string init = StringHelper.GetBetween(s, begin, end);
+                    string init = StringHelper.GetBetween(PhoneFormat.Text, begin, end);
 
                     if(string.IsNullOrEmpty(FilterPhoneInitial.Text) == false)
                     {
